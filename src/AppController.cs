@@ -64,15 +64,15 @@ public class AppController : MonoBehaviour
         string textToTranslate = "";
 
         // Recover the file's name what user wanna traduce
-        string[] fileName = allFilesInDirUI.options[allFilesInDirUI.value].text.Split('.');
-        string nameOfFile = fileName[0];
-        string extenxionOfFile = fileName[1];
+        string fileName = allFilesInDirUI.options[allFilesInDirUI.value].text;
+        string nameOfFile = Path.GetFileNameWithoutExtension(fileName);
+        string extenxionOfFile = Path.GetExtension(fileName);
 
         // Recover the language that user wants to translate
         string nameOfLanguage = allLanguagesUI.options[allLanguagesUI.value].text;
 
         // Read what's contained in the file user wants to translaters
-        using (StreamReader streamReader = new StreamReader(Application.dataPath + "/FichierATraduire/" + nameOfFile + "." + extenxionOfFile))
+        using (StreamReader streamReader = new StreamReader(Application.dataPath + "/FichierATraduire/" + nameOfFile + extenxionOfFile))
         {
             textToTranslate = streamReader.ReadToEnd();
         }
@@ -81,6 +81,6 @@ public class AppController : MonoBehaviour
         translatedText = this.gameObject.GetComponent<Translator>().Traduct(nameOfLanguage, textToTranslate);
 
         // Create a file with what we have the wnat to translate
-        File.WriteAllText(Application.dataPath + "/FichierTraduit/" + nameOfFile + "_" + nameOfLanguage + "." + extenxionOfFile, translatedText);
+        File.WriteAllText(Application.dataPath + "/FichierTraduit/" + nameOfFile + "_" + nameOfLanguage + extenxionOfFile, translatedText);
     }
 }

@@ -73,6 +73,19 @@ public class AppControllerTests : IDisposable
         Assert.Equal("Bonjour Bob, Merci. Au revoir", Translate("French"));
     }
 
+    [Theory]
+    [InlineData("letter", "letter_French")]
+    [InlineData("letter.txt.meta", "letter.txt_French.meta")]
+    public void TranslateDocKeepsTheNameUpToTheLastDot(string file, string translated)
+    {
+        File.WriteAllText(assets + "/FichierATraduire/" + file, "Hello");
+        appController.SetObjects();
+        appController.allFilesInDirUI.value = appController.allFilesInDirUI.options.FindIndex(o => o.text == file);
+        appController.TranslateDoc();
+
+        Assert.Equal("Bonjour", File.ReadAllText(assets + "/FichierTraduit/" + translated));
+    }
+
     /// <summary>
     /// Selects letter.txt and the language as a user would, clicks Translate and reads the file written.
     /// </summary>
