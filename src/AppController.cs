@@ -72,7 +72,7 @@ public class AppController : MonoBehaviour
         string nameOfLanguage = allLanguagesUI.options[allLanguagesUI.value].text;
 
         // Read what's contained in the file user wants to translaters
-        using (StreamReader streamReader = new StreamReader(Application.dataPath + "/FichierATraduire/" + nameOfFile + extenxionOfFile))
+        using (StreamReader streamReader = new StreamReader(Application.dataPath + "/FichierATraduire/" + fileName))
         {
             textToTranslate = streamReader.ReadToEnd();
         }
