@@ -44,14 +44,14 @@ public class Translator : MonoBehaviour
             textTranslater = JsonHelper.FromJson<Library>(json);
 
             // Each language is listed once, in the order it first appears in the file.
-            foreach (Library allText in textTranslater)
+            foreach (Library lib in textTranslater)
             {
-                foreach (TextLanguage language in allText.allText)
+                foreach (TextLanguage textLanguage in lib.allText)
                 {
                     // If there isn't already this language we add it
-                    if (!allLanguages.Contains(language.language))
+                    if (!allLanguages.Contains(textLanguage.language))
                     {
-                        allLanguages.Add(language.language);
+                        allLanguages.Add(textLanguage.language);
                     }
                 }
             }
